@@ -15,7 +15,7 @@ namespace ActiveDirectoryExport
         {
             try
             {
-                String path = GlobalParameters.APP_PATH + "\\Logs\\" + getLogFileName() + ".log";
+                String path = GlobalParameters.APP_PATH + "\\logs\\" + getLogFileName() + ".log";
 
                 FileInfo fi = new FileInfo(path);
                 FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
