@@ -68,6 +68,14 @@ namespace ActiveDirectoryExport
 			return headerString.ToString();
 		}
 
+		/// <summary>
+		/// The schema class name, which ExportSelection compares with names such as "user".
+		/// </summary>
+		public override string ToString()
+		{
+			return Type;
+		}
+
 		public string toCSVString()
 		{
 			System.Text.StringBuilder headerString = new System.Text.StringBuilder();

@@ -44,8 +44,10 @@ namespace ActiveDirectoryExport
 		}
 
 		/// <summary>
-		/// Returns a table keyed by each object's ADsPath, with its schema class name as the value.
-		/// Hashtable.Add throws if a path appears twice.
+		/// Returns a table keyed by each object's ADsPath, with an ADObject as the value: its schema
+		/// class name as Type, its name, its critical-system flag, and one Properties row for each
+		/// name in m_properties with the object's value (empty when it has none). An ADObject's
+		/// text is its Type. Hashtable.Add throws if a path appears twice.
 		/// </summary>
 		public static Hashtable getAllObjects(string domainName, string UserName, string Password, String filter,SearchScope srchScope, bool skipCriticalCheck)
 		{
@@ -63,6 +65,7 @@ namespace ActiveDirectoryExport
 			// Loading the flag here lets the critical check read it from the search result itself.
 			String[] propertiesToLoad = new String[]{"isCriticalSystemObject"};
 			propertiesToLoadColl.AddRange(propertiesToLoad);
+			propertiesToLoadColl.AddRange(m_properties);
 
 			// Define a filter for the search.
 			mySearcher.PageSize = 1000;
@@ -88,6 +91,16 @@ namespace ActiveDirectoryExport
 				{
 					ad = adResults[i].GetDirectoryEntry();
 					adType=ad.SchemaClassName;	
+					ADObject adObject = new ADObject();
+					adObject.Type = adType;
+					adObject.Name = ad.Name;
+					ResultPropertyValueCollection critValues = adResults[i].Properties["isCriticalSystemObject"];
+					adObject.isCriticalSystemObject = critValues.Count > 0 && critValues[0].ToString().ToLower() == "true";
+					foreach(string property in m_properties)
+					{
+						ResultPropertyValueCollection values = adResults[i].Properties[property];
+						adObject.Properties.Rows.Add(property, values.Count > 0 ? values[0].ToString() : "");
+					}
 					if(skipCriticalCheck == false)
 					{
 						//prevent migration of critical system objects
@@ -117,7 +130,7 @@ namespace ActiveDirectoryExport
 
 					// If reading the flag throws, the error is logged and the object is still
 					// added.
-					adList.Add(adResults[i].Path,adType);
+					adList.Add(adResults[i].Path,adObject);
 				}
 
 				return adList;
