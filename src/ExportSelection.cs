@@ -738,11 +738,10 @@ namespace ActiveDirectoryExport
                 // Writing an empty file checks that the path can be written before any export work
                 // starts. It creates the file or empties an existing one.
                 System.IO.File.WriteAllText(txt_exportFilePath.Text, "");
-                txt_exportFilePath.Text = diag_save.FileName;
             }
             catch (Exception ex)
             {
-                Logging.writeLog("Export File Path is Invalid, path:" + diag_save.FileName, Logging.ERROR);
+                Logging.writeLog("Export File Path is Invalid, path:" + txt_exportFilePath.Text, Logging.ERROR);
                 Logging.writeLog("Actual Error:" + ex.ToString(), Logging.ERROR);
                 Alerts.showWarning("Export file path is invalid");
                 return;
