@@ -27,6 +27,8 @@ namespace ActiveDirectoryExport
 
             Splash spr = new Splash();
             spr.Show();
+            // Paints the splash before the wait; nothing else pumps its messages until it closes.
+            Application.DoEvents();
             Thread.Sleep(4000);
             spr.Close();
 
