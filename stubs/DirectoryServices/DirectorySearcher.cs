@@ -5,6 +5,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Text.RegularExpressions;
 using Novell.Directory.Ldap;
 
 namespace System.DirectoryServices
@@ -75,6 +76,9 @@ namespace System.DirectoryServices
 		{
 			DirectoryEntry root = SearchRoot;
 			string filter = string.IsNullOrEmpty(Filter) ? "(objectClass=*)" : Filter;
+			// ADSI takes a negated item without its own parentheses, "(!description=x*)"; Novell's
+			// parser wants "(!(description=x*))".
+			filter = Regex.Replace(filter, @"\(!([^()]+)\)", "(!($1))");
 			string[] attributes = null;
 			if (PropertiesToLoad.Count > 0)
 			{
