@@ -159,7 +159,7 @@ namespace ActiveDirectoryExport
 
         private static bool isDuplicateInstance()
         {
-            Process[] localByName = Process.GetProcesses();
+            Process[] localByName = Process.GetProcessesByName("ActiveDirectoryExport");
             int appInstanceCount=0;
             foreach (Process process in localByName)
             {
