@@ -139,7 +139,8 @@ namespace ActiveDirectoryExport
 		public static bool CreateUser(string path, string sAMAccountName, string sn, string description, string givenName, string displayName, string cn, UserDisplayLog log,
 			string initials, string st, string company, string ipPhone, string facsimile, string postalCode, string c, string homePhone, string streetAddress,
 			string info, string l, string co, string mobile, string webPage, string pager, string department, string title, string telephoneNumber,
-			string countryCode, string postOfficeBox, string deliveryOffice, string scriptPath, string mail, string mailNickname, string mDBUseDefaults,
+			string countryCode, string postOfficeBox, string deliveryOffice, string homeDrive, string homeDirectory, string profilePath,
+			string scriptPath, string mail, string mailNickname, string mDBUseDefaults,
 			string msExchHomeServerName, string employeeID, string employeeNumber, string userAccountControl, string userParameters, string userWorkstations,
 			string logonHours, string accountExpires, List<string> extensionAttributes)
 		{
@@ -152,6 +153,7 @@ namespace ActiveDirectoryExport
 				{"streetAddress", streetAddress}, {"info", info}, {"l", l}, {"co", co}, {"mobile", mobile}, {"wWWHomePage", webPage},
 				{"pager", pager}, {"department", department}, {"title", title}, {"telephoneNumber", telephoneNumber},
 				{"countryCode", countryCode}, {"postOfficeBox", postOfficeBox}, {"physicalDeliveryOfficeName", deliveryOffice},
+				{"homeDrive", homeDrive}, {"homeDirectory", homeDirectory}, {"profilePath", profilePath},
 				{"scriptPath", scriptPath}, {"mail", mail}, {"employeeID", employeeID}, {"employeeNumber", employeeNumber},
 				{"userParameters", userParameters}, {"userWorkstations", userWorkstations}};
 			for (int i = 0; i < attributes.GetLength(0); i++)

@@ -565,7 +565,7 @@ namespace ActiveDirectoryExport
                 // Arguments are positional strings, so swapping two of them still compiles. Check
                 // the order against CreateUser's signature. totalUsersCreated only counts calls
                 // that return true.
-                if (ADEngine.CreateUser(Util.decryptPath(path), sAMAccountName, sn, description, givenname, displayname, Util.decryptPath(samaccountname), dispLog, initials, st, company, ipPhone, facsimile, postalCode, c, homephone, streetAddess, info, l, co, mobile, webpage, pager, department, title, telephonenumber, countryCode, postofficebox, deliveryoffice, scriptpath, mail, mailnickname, mdbusedefaults, msexhomeserver, employeeId, employeeNumber, usercontrol, userParams, userworkstations, logonhours, accountexpires, extensionAttribs))
+                if (ADEngine.CreateUser(Util.decryptPath(path), sAMAccountName, sn, description, givenname, displayname, Util.decryptPath(samaccountname), dispLog, initials, st, company, ipPhone, facsimile, postalCode, c, homephone, streetAddess, info, l, co, mobile, webpage, pager, department, title, telephonenumber, countryCode, postofficebox, deliveryoffice, homeDrive, homeDirectory, profilepath, scriptpath, mail, mailnickname, mdbusedefaults, msexhomeserver, employeeId, employeeNumber, usercontrol, userParams, userworkstations, logonhours, accountexpires, extensionAttribs))
                 {
                     totalUsersCreated++;
                 }
@@ -977,9 +977,10 @@ namespace ActiveDirectoryExport
             // Modal call. It returns only after CloseWaitingForm runs through Invoke from the
             // import thread. The modal loop keeps pumping messages, so tmr_log keeps ticking
             // meanwhile.
-            frmWait.ShowDialog();
             frmWait.StartPosition = FormStartPosition.CenterScreen;
             frmWait.TopMost = true;
+            frmWait.ShowDialog();
+            frmWait.Dispose();
         }
 
         private static void CloseWaitingForm()
@@ -1022,8 +1023,8 @@ namespace ActiveDirectoryExport
         private void ImportForm_KeyPress(object sender, KeyPressEventArgs e)
         {
             // With KeyPreview on, Enter anywhere on the form starts the same trial check and
-            // import as the Import button.
-            if (e.KeyChar == '\r')
+            // import as the Import button, while that button is shown.
+            if (e.KeyChar == '\r' && btnImport.Visible)
             {
                 goNext();
             }

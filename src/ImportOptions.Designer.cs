@@ -314,7 +314,6 @@ namespace ActiveDirectoryExport
             this.txt_defaultPassword.Name = "txt_defaultPassword";
             this.txt_defaultPassword.Size = new System.Drawing.Size(396, 20);
             this.txt_defaultPassword.TabIndex = 98;
-            this.txt_defaultPassword.Text = "Passw0rd1";
             // 
             // label6
             // 

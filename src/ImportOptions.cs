@@ -8,8 +8,8 @@ namespace ActiveDirectoryExport
     public partial class ImportOptions : Form
     {
         /// <summary>
-        /// These are static, so values persist after the form closes. This form only ever sets the
-        /// flags to true and never clears them.
+        /// These are static, so values persist after the form closes. Each Next sets the flags
+        /// from this run's check boxes.
         /// </summary>
         public static bool createMailBox = false;
         public static bool createUserProfile = false;
@@ -61,6 +61,10 @@ namespace ActiveDirectoryExport
                     errorMessage.Append("Please select a Drive from Home Drive dropbox\n");
                 }
             }
+            if (txt_defaultPassword.Text == "")
+            {
+                errorMessage.Append("Please type a Default Password\n");
+            }
                           
 
             if (errorMessage.ToString() == "")
@@ -92,14 +96,11 @@ namespace ActiveDirectoryExport
         {
             if (validate())
             {
-                if (chk_createExchangeMailbox.Checked)
-                {
-                    createMailBox = true;
-                }
+                createMailBox = chk_createExchangeMailbox.Checked;
+                createUserProfile = chk_userProfile.Checked;
 
                 if (chk_userProfile.Checked)
                 {
-                    createUserProfile = true;
                     homeDirectory = txt_homeDirectory.Text;
                     homeDrive = sel_homeDrive.Text;
                     profilePath = txt_profilePath.Text;
@@ -116,10 +117,7 @@ namespace ActiveDirectoryExport
                     }
                 }
 
-                if (chk_changePassword.Checked)
-                {
-                    changePwdAtNextLogin = true;
-                }
+                changePwdAtNextLogin = chk_changePassword.Checked;
 
                 if (validatePassword())
                 {
@@ -134,11 +132,10 @@ namespace ActiveDirectoryExport
                 else
                 {
                     DialogResult confirmResult = Alerts.showWarningQuestion("The Default Password Does Not Meet The Password Complexity Requirement Of Your Target Domain. Import of All Users May Fail. Please Click On OK To Proceed or Provide The Default Password which Meets The Requirement.");
-                    // Proceeding after a rejection leaves userPassword holding whatever value it
-                    // had before.
+                    // Proceeding after a rejection imports with the password typed here.
                     if (confirmResult == DialogResult.OK)
                     {
-                        
+                        userPassword = txt_defaultPassword.Text;
                         // code for OK
                         ImportForm myImportForm = new ImportForm();
                         myImportForm.MdiParent = this.MdiParent;
@@ -151,7 +148,8 @@ namespace ActiveDirectoryExport
 
         /// <summary>
         /// Any code from createTestUser other than 1 counts as accepted. Only then is the default
-        /// password copied to userPassword.
+        /// password copied to userPassword here; btn_Next_Click copies a refused one itself when
+        /// the user goes on.
         /// </summary>
         private bool validatePassword()
         {
