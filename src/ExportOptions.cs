@@ -184,6 +184,7 @@ namespace ActiveDirectoryExport
                     {
                         membershipData.Append(GlobalParameters.USER_BOUNDRY);
                     }
+                    currentGroup.Dispose();
                 }
                 else
                 {

@@ -230,7 +230,7 @@ namespace ActiveDirectoryExport
                                     }
                                     node.Tag = Util.decryptPath(key);
                                     _Node.Nodes.Add(node);
-                                    _Node = _Node.Nodes[0];
+                                    _Node = _Node.Nodes[_Node.Nodes.IndexOf(node)];
                                 }
                                 
                             }
@@ -304,7 +304,7 @@ namespace ActiveDirectoryExport
                                 frmWait.lblProcess.Invoke(new setProcess(setProcessInLable), "Adding user " + Cnt + " of " + TotalNo);
                                 node.Tag = Util.decryptPath(key);
                                 _Node.Nodes.Add(node);
-                                _Node = _Node.Nodes[0];
+                                _Node = _Node.Nodes[_Node.Nodes.IndexOf(node)];
                             }
                             else
                             {
@@ -366,7 +366,7 @@ namespace ActiveDirectoryExport
                                 frmWait.lblProcess.Invoke(new setProcess(setProcessInLable), "Adding group " + GrpCnt + " of " + TotalGrp);
                                 node.Tag = Util.decryptPath(key);
                                 _Node.Nodes.Add(node);
-                                _Node = _Node.Nodes[0];
+                                _Node = _Node.Nodes[_Node.Nodes.IndexOf(node)];
                             }
                             else
                             {
@@ -647,9 +647,10 @@ namespace ActiveDirectoryExport
             Logging.writeLog("Setting Tree View", Logging.INFO);
             // The worker builds the tree inside m_node, which belongs to no control, so loadData
             // never needs Invoke to touch it. The domain node is moved into treeView1 only here,
-            // after ShowDialog has returned because the worker closed the wait form. This line and
-            // every loop in loadData take the domain node to be m_node.Nodes[0].
-            treeView1.Nodes.Add(m_node.Nodes[0]);
+            // after ShowDialog has returned because the worker closed the wait form. Every loop in
+            // loadData takes the domain node to be m_node.Nodes[0]; a failed search leaves none.
+            if (m_node.Nodes.Count > 0)
+                treeView1.Nodes.Add(m_node.Nodes[0]);
             try
             {
                 treeView1.Sort();
@@ -667,9 +668,10 @@ namespace ActiveDirectoryExport
             // ShowDialog runs a modal loop on the UI thread. It returns only when the form is
             // closed by the load worker or by the export timer.
             frmWait = new WaitForm();
-            frmWait.ShowDialog();
             frmWait.StartPosition = FormStartPosition.CenterScreen;
             frmWait.TopMost = true;
+            frmWait.ShowDialog();
+            frmWait.Dispose();
         }
 
         private void btn_Next_MouseHover(object sender, EventArgs e)
@@ -733,6 +735,10 @@ namespace ActiveDirectoryExport
                 Alerts.showWarning("Please provide export file path");
                 return;
             }
+            if (totalSelectedItems == 0) {
+                Alerts.showWarning("Please select atleast 1 user, group, contact or organisation unit to export");
+                return;
+            }
             try
             {
                 // Writing an empty file checks that the path can be written before any export work
@@ -747,21 +753,34 @@ namespace ActiveDirectoryExport
                 return;
             }
 
-            
-            
-            if (totalSelectedItems == 0) {
-                Alerts.showWarning("Please select atleast 1 user, group, contact or organisation unit to export");
-                return;
-            }
             // The timer is enabled before the modal wait form opens. Its ticks run on the UI
             // thread inside that dialog's message loop, and once isExportDone is set they close
             // the form and show the summary.
             tmr_export.Enabled = true;
-            Thread aThread = new Thread(performExport);
+            Thread aThread = new Thread(runExport);
             aThread.IsBackground = true;
             aThread.SetApartmentState(ApartmentState.MTA);
             aThread.Start();
             displayWaitForm();
+        }
+
+        /// <summary>
+        /// The export worker's start. A failure, such as a bind or a write that fails, is logged,
+        /// the wait dialog closes and the user is told; the form stays open for another try.
+        /// </summary>
+        private void runExport()
+        {
+            try
+            {
+                performExport();
+            }
+            catch (Exception e)
+            {
+                Logging.writeLog("Error While exporting data", Logging.ERROR);
+                Logging.writeLog("Actual Error:" + e.ToString(), Logging.ERROR);
+                frmWait.Invoke(new closeWaitForm(CloseWaitingForm));
+                Alerts.showWarning("Error occured while exporting data from Active Directory. Please refer to logs for more details");
+            }
         }
 
         /// <summary>
@@ -991,6 +1010,7 @@ namespace ActiveDirectoryExport
                 singleUserContents.Append(singleUserExportContent.ToString());
                 dispLog.addLine("USER: \"" + cnPath + "\" exported successfully");
                 UserExportCnt++;
+                saEntryUSR.Dispose();
             }
             singleUserContents.Append(GlobalParameters.BOUNDRY);
             UserExportContents.Append(singleUserContents.ToString());
@@ -1030,13 +1050,14 @@ namespace ActiveDirectoryExport
                 singleGroupContents.Append(singleGroupExportContent.ToString());
                 dispLog.addLine("GROUP: \"" + cnPath + "\" exported successfully");
                 GroupExportCnt++;
+                saEntryUSR.Dispose();
 
                 // Each membership line is "container__GROUPSEP__member". For the group's own
                 // members, the group comes first; for each group it belongs to, that parent comes
                 // first. Group A with member U and parent P gives "A__GROUPSEP__U" and
                 // "P__GROUPSEP__A". If P is selected too, the same P/A line is written again from
                 // P's member list.
-                DirectoryEntry deSch = new DirectoryEntry("LDAP://" + cnPath);
+                DirectoryEntry deSch = new DirectoryEntry("LDAP://" + cnPath, UN, LoginInfo.password);
                 PropertyValueCollection props = deSch.Properties["member"];
                
                 foreach (String member in props)
@@ -1055,6 +1076,7 @@ namespace ActiveDirectoryExport
                 {
                     groupMembers.Append(GlobalParameters.USER_BOUNDRY);
                 }
+                deSch.Dispose();
             }
             GroupExportContents.Append(singleGroupContents.ToString());
             GroupExportContents.Append(GlobalParameters.BOUNDRY);
@@ -1159,6 +1181,7 @@ namespace ActiveDirectoryExport
                 singleContactContents.Append(singleContactExportContent.ToString());
                 dispLog.addLine("CONTACT: \"" + cnPath + "\" exported successfully");
                 ContactExportCnt++;
+                saEntryUSR.Dispose();
             }
             ContactExportContents.Append(singleContactContents.ToString());
 

@@ -50,6 +50,7 @@ namespace ActiveDirectoryExport {
             frmWait.StartPosition = FormStartPosition.CenterScreen;
             frmWait.TopMost = true;
             frmWait.ShowDialog();
+            frmWait.Dispose();
         }
 
         delegate void setProcess(String text);
@@ -103,6 +104,12 @@ namespace ActiveDirectoryExport {
         }
 
         private void btn_start_Click( object sender , System.EventArgs e ) {
+            if ( txt_path.Text == "" ) {
+                Alerts.showWarning( "Please select a folder for the reports" );
+                return;
+            }
+            // The worker writes to the folder read here, on the UI thread.
+            reportPath = txt_path.Text;
 
             // Start the worker before showing the dialog, because ShowDialog blocks this handler
             // until the dialog closes. As a background thread it won't keep the process alive on
@@ -175,10 +182,10 @@ namespace ActiveDirectoryExport {
                         Logging.writeLog( "Actual Error:" + ex.ToString( ) , Logging.ERROR );
                     }
                 }
-                Logging.writeLog( "Writing contact list to disk,path:" + txt_path.Text , Logging.INFO );
+                Logging.writeLog( "Writing contact list to disk,path:" + reportPath , Logging.INFO );
                 // Any existing file is overwritten. The contact file is written before users are
                 // processed, so it survives a later failure.
-                File.WriteAllText( txt_path.Text + @"\contactList.csv" , contactList.ToString( ) );
+                File.WriteAllText( reportPath + @"\contactList.csv" , contactList.ToString( ) );
                 Logging.writeLog( "Writing contact list to disk complete" , Logging.INFO );
 
                 flagForHeader = 0;
@@ -204,8 +211,8 @@ namespace ActiveDirectoryExport {
                         Logging.writeLog( "Actual Error:" + ex.ToString( ) , Logging.ERROR );
                     }
                 }
-                Logging.writeLog( "Writing user list to disk,path:" + txt_path.Text , Logging.INFO );
-                File.WriteAllText( txt_path.Text + @"\userList.csv" , userList.ToString( ) );
+                Logging.writeLog( "Writing user list to disk,path:" + reportPath , Logging.INFO );
+                File.WriteAllText( reportPath + @"\userList.csv" , userList.ToString( ) );
                 Logging.writeLog( "Writing user list to disk complete" , Logging.INFO );
             } catch ( Exception ex ) {
                 Alerts.showWarning( "Error occured while loading data from Active Directory. Please refer to logs for more details" );
@@ -232,6 +239,7 @@ namespace ActiveDirectoryExport {
         }
 
         private bool closeForm = false;
+        private string reportPath = "";
 
         private void tmr_closeForm_Tick( object sender , EventArgs e ) {
             if ( closeForm ) {

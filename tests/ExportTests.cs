@@ -71,6 +71,41 @@ namespace ActiveDirectoryExport.Tests
         }
 
         [Fact]
+        public void AnObjectGoneBeforeTheExportIsToldAndTheFormStaysOpen()
+        {
+            string gone = Ad.Add(data.Ou, "CN=ade-gone-" + Ad.Suffix(), "user");
+            ExportSelection form = Open();
+            Assert.True(Check(form, gone));
+            Ad.Delete(gone);
+            Ui.Post(() =>
+            {
+                Ui.Get<TextBox>(form, "txt_exportFilePath").Text = Path.Combine(Ui.Temp, "gone.ade");
+                Ui.Click(form, "btn_Next_Click");
+            });
+
+            Ui.Wait(() => Ui.Messages.Any(m => m.StartsWith("Error occured while exporting")) && !WaitForm.isDisplayed, "the export's warning");
+            Assert.Same(form, Ui.Child<ExportSelection>());
+            Assert.Null(Ui.Child<ExportSummary>());
+        }
+
+        [Fact]
+        public void AFailedSearchLeavesAnEmptyTree()
+        {
+            Ad.SetLogin();
+            LoginInfo.password += "x";
+            ExportSelection form = null;
+            Ui.Post(() =>
+            {
+                form = new ExportSelection { MdiParent = Ui.Main };
+                form.Show();
+            });
+
+            Ui.Wait(() => form != null && Ui.Get<TreeView>(form, "treeView1").IsAccessible, "the tree");
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Error occured while loading data"));
+            Assert.Equal(0, Ui.Run(() => Ui.Get<TreeView>(form, "treeView1").Nodes.Count));
+        }
+
+        [Fact]
         public void TrialModeRefusesASixthUserGroupOrContact()
         {
             ExportSelection form = Open();
