@@ -40,6 +40,8 @@ namespace ActiveDirectoryExport
 			
 
 			fullName = fullName.Replace(",DC=",".");
+			objSearch.Dispose();
+			objRootDSE.Dispose();
 			return fullName;
 		}
 
@@ -79,13 +81,13 @@ namespace ActiveDirectoryExport
 			{
 				//actual search goes here:
 				String adType = "";
+				TimeSpan ts = new TimeSpan(0,30,0);
+				mySearcher.ServerTimeLimit = ts;
+
 				SearchResultCollection adResults = mySearcher.FindAll() ;
 				int adResultsCount = adResults.Count;
 				DirectoryEntry ad = null ; 
 				Hashtable adList = new Hashtable();
-
-				TimeSpan ts = new TimeSpan(0,30,0);
-				mySearcher.ServerTimeLimit = ts;
 
 				for(int i=0; i<adResults.Count; i++)
 				{
@@ -94,6 +96,7 @@ namespace ActiveDirectoryExport
 					ADObject adObject = new ADObject();
 					adObject.Type = adType;
 					adObject.Name = ad.Name;
+					ad.Dispose();
 					ResultPropertyValueCollection critValues = adResults[i].Properties["isCriticalSystemObject"];
 					adObject.isCriticalSystemObject = critValues.Count > 0 && critValues[0].ToString().ToLower() == "true";
 					foreach(string property in m_properties)
@@ -133,6 +136,9 @@ namespace ActiveDirectoryExport
 					adList.Add(adResults[i].Path,adObject);
 				}
 
+				adResults.Dispose();
+				mySearcher.Dispose();
+				myADSearchRoot.Dispose();
 				return adList;
 			}
 			catch(Exception ex)
@@ -165,6 +171,7 @@ namespace ActiveDirectoryExport
 			// becomes a backslash and two hex digits, so "a*b" becomes "a\2ab".
 			search.Filter = "(SAMAccountName=" + EscapeLdapFilterValue(username) + ")";
 			SearchResult result = search.FindOne();
+			search.Dispose();
 
 			// A successful bind is not enough. The account must also be found by sAMAccountName.
 			if(null == result)
@@ -177,6 +184,10 @@ namespace ActiveDirectoryExport
 			// Every failure, including the not-found case above, is rethrown with a message
 			// starting "Error authenticating user.".
 			throw new Exception ("Error authenticating user." + ex.Message);
+		  }
+		  finally
+		  {
+			entry.Dispose();
 		  }
 		}
 
@@ -234,11 +245,18 @@ namespace ActiveDirectoryExport
 						ad=adResults[i].GetDirectoryEntry();
 						// Each new entry takes the source name with "500" appended.
 						newEntry=ad.Name+"500";
-						todirectoryObject = fromdirectoryObject.Children.Add(newEntry,"Users");
-						todirectoryObject.Properties["AccountDisabled"].Value=0;
-						todirectoryObject.CommitChanges();
+						DirectoryEntry newUser = todirectoryObject.Children.Add(newEntry,"user");
+						// A normal account, not disabled.
+						newUser.Properties["userAccountControl"].Value=512;
+						newUser.CommitChanges();
+						newUser.Dispose();
+						ad.Dispose();
 					}
+					adResults.Dispose();
 				}
+				mySearcher.Dispose();
+				fromdirectoryObject.Dispose();
+				todirectoryObject.Dispose();
 			}
 			catch(Exception exp)
 			{
@@ -272,7 +290,7 @@ namespace ActiveDirectoryExport
 					tempContainer.Add("CN=" + username, "user");
 
 				// set the properties
-				for(int intPVC = 0; intPVC < pvc.Length - 1; intPVC++)
+				for(int intPVC = 0; intPVC < pvc.Length; intPVC++)
 				{
 					tempAdd.Properties[pvc[intPVC].PropertyName].Value	= pvc[intPVC].Value;
 				}

@@ -22,14 +22,7 @@ namespace ActiveDirectoryExport
                 fs.Seek(fs.Length, SeekOrigin.Begin);
                 string strText = "[" + getTypeString(type) + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
 
-                byte[] contentBytes = new byte[strText.ToCharArray().Length];
-
-                char[] chars = strText.ToCharArray();
-
-                for (int i = 0; i < chars.Length; i++)
-                {
-                    contentBytes[i] = (byte)chars[i];
-                }
+                byte[] contentBytes = Encoding.UTF8.GetBytes(strText);
                 fs.Write(contentBytes, 0, contentBytes.Length);
                 fs.Flush();
                 fs.Close();

@@ -27,9 +27,13 @@ namespace ActiveDirectoryExport
 
             Splash spr = new Splash();
             spr.Show();
-            // Paints the splash before the wait; nothing else pumps its messages until it closes.
-            Application.DoEvents();
-            Thread.Sleep(4000);
+            // The splash stays four seconds, its messages pumped meanwhile so that it paints.
+            DateTime splashEnd = DateTime.Now.AddSeconds(4);
+            while (DateTime.Now < splashEnd)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
             spr.Close();
 
             if(File.Exists("License.dat"))

@@ -47,5 +47,23 @@ namespace ActiveDirectoryExport.Tests
             Assert.Equal(8, found.Count);
             Assert.True(((ADObject)found["LDAP://localhost/CN=Administrator,CN=Users," + Ad.Base]).isCriticalSystemObject);
         }
+
+        [Fact]
+        public void CreateADSUserSetsEveryGivenProperty()
+        {
+            string name = "ade-ads-" + Ad.Suffix();
+            DirectoryEntry template = Ad.Entry(data.Ou).Children.Add("CN=template", "user");
+            template.Properties["description"].Value = "Made by CreateADSUser";
+            template.Properties["sn"].Value = "Last";
+            try
+            {
+                Assert.Equal("Worked!", AccessAD.CreateADSUser(name, "", "LDAP://" + Ad.Base, new[] { template.Properties["description"], template.Properties["sn"] }));
+                Assert.Equal("Last", Ad.Entry("CN=" + name + ",CN=Users," + Ad.Base).Properties["sn"].Value);
+            }
+            finally
+            {
+                Ad.Delete("CN=" + name + ",CN=Users," + Ad.Base);
+            }
+        }
     }
 }

@@ -157,5 +157,10 @@ namespace System.DirectoryServices
 		public SearchResult this[int index] => results[index];
 
 		public IEnumerator GetEnumerator() => results.GetEnumerator();
+
+		/// <summary>Holds no connection: the results are read in full by the search.</summary>
+		public void Dispose()
+		{
+		}
 	}
 }
