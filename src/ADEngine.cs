@@ -133,7 +133,7 @@ namespace ActiveDirectoryExport
 
 		/// <summary>
 		/// Creates the user with its plain attributes, then sets its password (ImportOptions'
-		/// default password, else the parameter file's), its account control (a normal enabled
+		/// default password, which the user types), its account control (a normal enabled
 		/// account when the file has none) and the optional settings, each on its own.
 		/// </summary>
 		public static bool CreateUser(string path, string sAMAccountName, string sn, string description, string givenName, string displayName, string cn, UserDisplayLog log,
@@ -161,12 +161,9 @@ namespace ActiveDirectoryExport
 			if (!commitNew(user, "USER", dn, log))
 				return false;
 
-			string password = ImportOptions.userPassword;
-			if (password == "")
-				password = XmlParameter.getInstance().defaultPassword;
 			try
 			{
-				user.Invoke("SetPassword", password);
+				user.Invoke("SetPassword", ImportOptions.userPassword);
 			}
 			catch (Exception ex)
 			{
