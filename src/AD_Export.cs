@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.DirectoryServices;
-using ActiveDs;
 
 namespace ActiveDirectoryExport
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using ActiveDs;
 using System.DirectoryServices;
 using System.Collections;
 using System.Threading;
