@@ -229,7 +229,7 @@ namespace ActiveDirectoryExport
                 if (eachOU.Trim() == "") continue;
                 string eachOUConv = Util.encryptPath(eachOU);
                 string[] parents = eachOUConv.Split(',');
-                string conataledOU = "";
+                string ouName = "";
                 string path = "";
                 StringBuilder sb = new StringBuilder();
                 for (int j = 0; j < parents.Length; j++)
@@ -245,7 +245,7 @@ namespace ActiveDirectoryExport
                     {
                         if (s.StartsWith("OU="))
                         {
-                            conataledOU = s.Substring(3);
+                            ouName = s.Substring(3);
                         }
                     }
                     else
@@ -269,10 +269,10 @@ namespace ActiveDirectoryExport
                 {
                     path = "/" + sb.ToString();
                 }
-                frmWait.lblProcess.Invoke(new setProcess(setProcessInLable), new object[] { "Importing OU: " + conataledOU });
+                frmWait.lblProcess.Invoke(new setProcess(setProcessInLable), new object[] { "Importing OU: " + ouName });
                 
 
-                if (ADEngine.CreateOU(Util.decryptPath(path), Util.decryptPath(conataledOU),dispLog))
+                if (ADEngine.CreateOU(Util.decryptPath(path), Util.decryptPath(ouName),dispLog))
                 {
                     totalOUsCreated++;
                 }
