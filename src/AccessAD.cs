@@ -85,7 +85,6 @@ namespace ActiveDirectoryExport
 				mySearcher.ServerTimeLimit = ts;
 
 				SearchResultCollection adResults = mySearcher.FindAll() ;
-				int adResultsCount = adResults.Count;
 				DirectoryEntry ad = null ; 
 				Hashtable adList = new Hashtable();
 

@@ -155,8 +155,7 @@ namespace ActiveDirectoryExport
                                 node.Name = spiltPath[spiltPath.Length - 1 - intOUID].Remove(0, 3);
                                 frmWait.lblProcess.Invoke(new setProcess(setProcessInLable), "Exporting: " + node.Text);
                             
-                                String actualPath = "";
-                                actualPath = encryptedPath.Substring(0, encryptedPath.LastIndexOf('/') + 1);
+                                String actualPath = encryptedPath.Substring(0, encryptedPath.LastIndexOf('/') + 1);
                                 for (int i = spiltPath.Length - 1 - intOUID; i < spiltPath.Length; i++)
                                     if (i == spiltPath.Length - 1 - intOUID)
                                         actualPath = actualPath + spiltPath[i];
@@ -1258,9 +1257,8 @@ namespace ActiveDirectoryExport
         private Int64 getLong(DirectoryEntry entry, string attr)
         {
 
-            DirectoryEntry de = entry;
             string filter = string.Format("({0}=*)", attr);
-            DirectorySearcher search = new DirectorySearcher(de, filter, new string[] { attr }, SearchScope.Base);
+            DirectorySearcher search = new DirectorySearcher(entry, filter, new string[] { attr }, SearchScope.Base);
             SearchResult sr = search.FindOne();
             if (sr != null)
                 if (sr.Properties.Contains(attr))
@@ -1269,7 +1267,7 @@ namespace ActiveDirectoryExport
                     // attribute of any other type.
                     return (Int64)sr.Properties[attr][0];
                 }
-            return Convert.ToInt64(-1);
+            return -1;
         }
 
 

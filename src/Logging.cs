@@ -17,7 +17,6 @@ namespace ActiveDirectoryExport
             {
                 String path = GlobalParameters.APP_PATH + "\\logs\\" + getLogFileName() + ".log";
 
-                FileInfo fi = new FileInfo(path);
                 FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 fs.Seek(fs.Length, SeekOrigin.Begin);
                 string strText = "[" + getTypeString(type) + "][" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + "]--" + text + "\r\n";
